@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Data : MonoBehaviour {
+
+    public static void CoinsAddition(int a){
+        PlayerPrefs.SetInt("Purchased",1);
+        PlayerPrefs.SetInt("PurchasedAmount",a);
+        PlayerPrefs.SetInt("Coins",PlayerPrefs.GetInt("Coins")+a);
+        PlayerPrefs.Save();
+    }
+
+    public static void LevelUnlockedInAPP(int purchased){
+            for(int i=0;i<5;i++){
+                 PlayerPrefs.SetInt("inApp",purchased);
+                 PlayerPrefs.Save();
+            }
+    }
+}

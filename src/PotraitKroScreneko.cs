@@ -1,0 +1,41 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class PotraitKroScreneko : MonoBehaviour
+{
+    public bool isConsent;
+
+    public GameObject consentObj;
+    public GameObject consentNext;
+
+    void OnEnable()
+    {
+        if (isConsent)
+        {
+            if (PlayerPrefs.GetInt("Accepted") == 0)
+            {
+                consentObj.SetActive(true);
+            }
+            else
+            {
+                consentObj.SetActive(false);
+                consentNext.SetActive(true);
+                this.Invoke("test", 1);
+            }
+        }
+
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
+
+        Application.targetFrameRate = 60;
+
+        Vector2 a = AspectRatio.GetAspectRatio(Screen.width, Screen.height);
+
+        Camera.main.aspect = a.x / a.y; // making camera responsive
+    }
+
+    void test()
+    {
+        SceneManager.LoadScene("P-Splash");
+    }
+
+}
