@@ -33,6 +33,12 @@ public class PotraitKroScreneko : MonoBehaviour
         Camera.main.aspect = a.x / a.y; // making camera responsive
     }
 
+    public void AcceptClicked()
+    {
+        PlayerPrefs.SetInt("Accepted", 1);
+        OnEnable();
+    }
+
     void test()
     {
         SceneManager.LoadScene("P-Splash");
