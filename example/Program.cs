@@ -13,9 +13,9 @@ Scenes.Press("Accept");
 Run(1, "accepted, 1 s later");
 Run(1, "splash started");
 Run(2, "its 2 s over, fading in");
-Run(0, "a frame later");
+Run(0, "next frame");
 foreach (var button in Scenes.storeButtons) Scenes.Press(button);
-Run(0, "store buttons pressed, unpaid");
+Run(0, "store buttons pressed");
 UtilityAds.ShowAds();
 Input.keyDown = KeyCode.Escape;
 Run(0, "back pressed while an interstitial shows");
@@ -72,7 +72,7 @@ public static class Scenes
         {
             var store = NewObject(storeButtons[i]).AddComponent<InAppPurchased>();
             store.inappNumber = i;
-            store.coins = i == 0 ? 10000 : 50000;
+            store.coins = new[] { 10000, 50000, 0, 0 }[i];
             store.gameObject.AddComponent<Button>().onClick = store.Clicked;
         }
     }
