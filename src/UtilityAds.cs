@@ -144,7 +144,7 @@ public class UtilityAds : MonoBehaviour
         if (ScreenOrientationType == landscape)
         {
             Screen.orientation = ScreenOrientation.LandscapeLeft;
-            Camera.main.aspect = 9f / 16f;
+            Camera.main.aspect = 16f / 9f;
         }
 
 

@@ -85,8 +85,8 @@ public class GameTests
     public void MobileSettingsBothWays()
     {
         MobileSettings(landscape);
-        Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
+        Assert.Equal((ScreenOrientation.LandscapeLeft, 16f / 9f), (Screen.orientation, Camera.main.aspect));
         MobileSettings(potrait);
-        Assert.True(Screen.orientation == ScreenOrientation.Portrait && Camera.main.aspect == 9f / 16f && Screen.sleepTimeout == SleepTimeout.NeverSleep);
+        Assert.Equal((ScreenOrientation.Portrait, 9f / 16f, SleepTimeout.NeverSleep), (Screen.orientation, Camera.main.aspect, Screen.sleepTimeout));
     }
 }

@@ -41,13 +41,7 @@ public class GameObject : Object
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
     void Enable(Component c) { if (activeSelf) (c as MonoBehaviour)?.Call("OnEnable"); }
     public T AddComponent<T>() where T : Component, new() { var c = new T { gameObject = this }; components.Add(c); Enable(c); return c; }
-
-    public void SetActive(bool value)
-    {
-        bool was = activeSelf;
-        activeSelf = value;
-        if (!was) components.ForEach(Enable);
-    }
+    public void SetActive(bool value) { bool was = activeSelf; activeSelf = value; if (!was) components.ForEach(Enable); }
 }
 
 public class Component : Object
