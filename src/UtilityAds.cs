@@ -12,7 +12,6 @@ public class UtilityAds : MonoBehaviour
     static bool status;
 
 
-    static TouchPhase touchPhase;
     static Vector2 positionVector2;
 
 
@@ -67,27 +66,19 @@ public class UtilityAds : MonoBehaviour
 
     public static bool isCollided_Fast(Collider2D collider2D)
     {
-        {
-            positionVector2 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            return collider2D == Physics2D.OverlapPoint(positionVector2);
-        }
-
+        positionVector2 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        return collider2D == Physics2D.OverlapPoint(positionVector2);
     }
 
     public static TouchPhase getTouched_Phase2D(int touchedIndex)
     {
-
-        {
-            touchPhase = Input.GetTouch(touchedIndex).phase;
-        }
-
-        return touchPhase;
+        return Input.GetTouch(touchedIndex).phase;
     }
 
     //for one finger touch
     public static bool isTouched()
     {
-        return Input.touchCount == 1 ? true : false;
+        return Input.touchCount == 1;
     }
 
     public static Vector2 getWorldPositionVector2()
@@ -101,8 +92,7 @@ public class UtilityAds : MonoBehaviour
     {
         if (Input.touchCount == 1)
         {
-            Vector3 v3LeftRight = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
-            vector2D_getPositonVector2 = new Vector2(v3LeftRight.x, v3LeftRight.y);
+            vector2D_getPositonVector2 = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
         }
         return vector2D_getPositonVector2;
     }
