@@ -17,7 +17,7 @@ public class UtilityAds : MonoBehaviour
 
     public static string potrait = "potrait", landscape = "landscape";
 
-    static Vector2 vector2D_getPositonVector2;
+    static Vector2 lastPositionVector2;
 
     public static int lastScene;
 
@@ -92,9 +92,9 @@ public class UtilityAds : MonoBehaviour
     {
         if (Input.touchCount == 1)
         {
-            vector2D_getPositonVector2 = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+            lastPositionVector2 = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
         }
-        return vector2D_getPositonVector2;
+        return lastPositionVector2;
     }
 
     public static bool is2dColliderFound_underWorldPositionVector2D(Vector2 pPosition, Collider2D pCollider2D)
