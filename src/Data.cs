@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class Data : MonoBehaviour {
 
-    public static void CoinsAddition(int a){
+    public static void CoinsAddition(int amount){
         PlayerPrefs.SetInt("Purchased",1);
-        PlayerPrefs.SetInt("PurchasedAmount",a);
-        PlayerPrefs.SetInt("Coins",PlayerPrefs.GetInt("Coins")+a);
+        PlayerPrefs.SetInt("PurchasedAmount",amount);
+        PlayerPrefs.SetInt("Coins",PlayerPrefs.GetInt("Coins")+amount);
         PlayerPrefs.Save();
     }
 
