@@ -28,9 +28,9 @@ public class PotraitKroScreneko : MonoBehaviour
 
         Application.targetFrameRate = 60;
 
-        Vector2 a = AspectRatio.GetAspectRatio(Screen.width, Screen.height);
+        Vector2 ratio = AspectRatio.GetAspectRatio(Screen.width, Screen.height);
 
-        Camera.main.aspect = a.x / a.y; // making camera responsive
+        Camera.main.aspect = ratio.x / ratio.y; // making camera responsive
     }
 
     public void AcceptClicked()
